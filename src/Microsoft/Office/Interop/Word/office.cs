@@ -33,6 +33,11 @@ namespace Microsoft.Office.Interop.Word
         void Quit([Optional, MarshalAs(UnmanagedType.Struct), In] ref object SaveChanges, [MarshalAs(UnmanagedType.Struct), Optional, In] ref object OriginalFormat, [Optional, MarshalAs(UnmanagedType.Struct), In] ref object RouteDocument);
     }
 
+    [ComImport, Guid("00020970-0000-0000-C000-000000000046"), CoClass(typeof(ApplicationClass)), TypeIdentifier]
+    public interface Application : _Application
+    {
+    }
+
     [ComImport, Guid("0002096B-0000-0000-C000-000000000046"), TypeIdentifier]
     [DefaultMember("Name")]
     public interface _Document
@@ -45,6 +50,11 @@ namespace Microsoft.Office.Interop.Word
         void Close([Optional, MarshalAs(UnmanagedType.Struct), In] ref object SaveChanges, [MarshalAs(UnmanagedType.Struct), Optional, In] ref object OriginalFormat, [MarshalAs(UnmanagedType.Struct), Optional, In] ref object RouteDocument);
         [DispId(0x6c), MethodImpl(MethodImplOptions.InternalCall)]
         void Save();
+    }
+
+    [ComImport, Guid("0002096B-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface Document : _Document
+    {
     }
 
     /// <summary>
