@@ -45,8 +45,24 @@ namespace ALRATO.Tests
             }
         }
 
+        [Fact]
+        public void DocLosesPrimaryHeaderAndFooterOnly()
+        {
+            string path = Create("a.doc", 1, true);
+
+            Assert.True(Remove("WDRemoveHeadersFooters", path));
+            using (WordprocessingDocument document = WordprocessingDocument.Open(path, false))
+            {
+                MainDocumentPart main = document.MainDocumentPart;
+                SectionProperties section = main.Document.Body.Elements<SectionProperties>().Single();
+                Assert.Equal(new[] { "", "", "First page header" }, section.Elements<HeaderFooterReferenceType>().Select(r => main.GetPartById(r.Id).RootElement.InnerText));
+                Assert.Equal("Body 0", main.Document.Body.InnerText);
+            }
+        }
+
         [Theory]
         [InlineData("WDRemoveDOCXHeadersFooters", "plain.docx")]
+        [InlineData("WDRemoveHeadersFooters", "plain.doc")]
         public void FileThatIsNoWordDocumentGivesFalse(string method, string name)
         {
             string path = Path.Combine(folder, name);
@@ -63,9 +79,10 @@ namespace ALRATO.Tests
 
         /// <summary>
         /// Writes a Word package with one paragraph "Body i" a section, each section with its own
-        /// default header "Header i" and default footer "Footer i".
+        /// default header "Header i" and default footer "Footer i", and where asked the first
+        /// section with a first-page header.
         /// </summary>
-        string Create(string name, int sections)
+        string Create(string name, int sections, bool firstPageHeader = false)
         {
             string path = Path.Combine(folder, name);
             using (WordprocessingDocument document = WordprocessingDocument.Create(path, WordprocessingDocumentType.Document))
@@ -77,6 +94,8 @@ namespace ALRATO.Tests
                     SectionProperties section = new SectionProperties(
                         new HeaderReference { Type = HeaderFooterValues.Default, Id = AddPart<HeaderPart>(main, new Header(Text("Header " + i))) },
                         new FooterReference { Type = HeaderFooterValues.Default, Id = AddPart<FooterPart>(main, new Footer(Text("Footer " + i))) });
+                    if (firstPageHeader && i == 0)
+                        section.Append(new HeaderReference { Type = HeaderFooterValues.First, Id = AddPart<HeaderPart>(main, new Header(Text("First page header"))) });
                     Paragraph paragraph = Text("Body " + i);
                     body.Append(paragraph);
                     if (i < sections - 1)
