@@ -149,10 +149,9 @@ namespace ALRATO
 
                     Body body = mainDocument.Document.Body;
 
-                    // Elements returns only direct children of the body. That is the final
-                    // section's properties, not section properties nested inside paragraph
-                    // properties.
-                    IEnumerable<SectionProperties> sections = body.Elements<SectionProperties>();
+                    // Descendants also finds the earlier sections' properties, nested inside
+                    // paragraph properties, beside the final section's.
+                    IEnumerable<SectionProperties> sections = body.Descendants<SectionProperties>();
 
                     foreach (SectionProperties section in sections)
                     {

@@ -32,7 +32,7 @@ namespace ALRATO.Tests
         [Fact]
         public void DocxLosesHeadersAndFootersAndKeepsBody()
         {
-            string path = Create("a.docx", 1);
+            string path = Create("a.docx", 2);
 
             Assert.True(Remove("WDRemoveDOCXHeadersFooters", path));
             using (WordprocessingDocument document = WordprocessingDocument.Open(path, false))
@@ -41,7 +41,7 @@ namespace ALRATO.Tests
                 Assert.Empty(main.HeaderParts);
                 Assert.Empty(main.FooterParts);
                 Assert.Empty(main.Document.Body.Descendants<HeaderFooterReferenceType>());
-                Assert.Equal("Body 0", main.Document.Body.InnerText);
+                Assert.Equal("Body 0Body 1", main.Document.Body.InnerText);
             }
         }
 
