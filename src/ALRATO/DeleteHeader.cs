@@ -70,7 +70,7 @@ namespace ALRATO
                 object ConfirmConversions = false, ReadOnly = false, OpenAndRepair = false, NoEncodingDialog = true;
                 ad = wa.Documents.Open(ref filepath, ref ConfirmConversions, ref ReadOnly, ref Unknow, ref Unknow, ref Unknow, ref Unknow, ref Unknow, ref Unknow, ref Unknow, ref Unknow, ref Unknow, ref OpenAndRepair, ref Unknow, ref NoEncodingDialog, ref Unknow); 
                 Word.Window wd = ad.ActiveWindow;
-                wd.View.Type = Word.WdViewType.wdOutlineView;
+                wd.View.Type = Word.WdViewType.wdPrintView;
                 // Only the primary header and footer are cleared. First-page and even-page headers
                 // and footers, which have their own WdSeekView members, are left as they are.
                 wd.View.SeekView = Word.WdSeekView.wdSeekPrimaryHeader;
